@@ -813,6 +813,9 @@ namespace SoccerMates
 			playersTableAdapter.Fill(this.SoccerMatesDS.Players);
 
             tabControl1.SelectedIndex = 0;
+            // The Players tab is already selected, so the line above raises no
+            // SelectedIndexChanged and the list is filled here.
+            this.ShowPlayers();
             // Index 1 is the "10" entry. ShowTrends parses cboTrendDays.Text, so the box must hold
             // a numeric selection before the Form tab is shown.
             cboTrendDays.SelectedIndex = 1;
