@@ -859,6 +859,9 @@ namespace SoccerMates
                     this.ShowLeagues();
                     break;
                 case 2:
+                    // Adding or deleting a player clears the Settings checklist, which is rebuilt
+                    // here so that the stats include the players again.
+                    this.ShowAllPlayers();
                     this.ShowStats();
                     break;
             }
