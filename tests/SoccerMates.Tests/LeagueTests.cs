@@ -14,11 +14,11 @@ namespace SoccerMates.Tests
             return list.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
         }
 
-        /// <summary>Ann, Bob and Cy, with ids 1, 2 and 3, in a league of their own.</summary>
+        /// <summary>Ann, Bob and O'Hara, with ids 1, 2 and 3, in a league of their own.</summary>
         static int LeagueOfThree()
         {
             TestDatabase.Create();
-            TestDatabase.AddPlayers("Ann", "Bob", "Cy");
+            TestDatabase.AddPlayers("Ann", "Bob", "O'Hara");
             return TestDatabase.AddLeague(DateTime.Now, 1, 2, 3);
         }
 
@@ -155,12 +155,12 @@ namespace SoccerMates.Tests
 
                 ListView games = Ui.Field<ListView>(window, "lsvLeagueGames");
                 ListView ranking = Ui.Field<ListView>(window, "lsvRanking");
-                Assert.Equal(new[] { "Ann Cy 1-0", "Bob Cy 2-2", "Ann Bob 3-1" },
+                Assert.Equal(new[] { "Ann O'Hara 1-0", "Bob O'Hara 2-2", "Ann Bob 3-1" },
                     Rows(games).Select(r => r[0] + " " + r[1] + " " + r[2]));
                 Assert.Equal(new[]
                 {
                     new[] { "Ann", "2", "6", "2-0-0", "4", "1", "3" },
-                    new[] { "Cy", "2", "1", "0-1-1", "2", "3", "-1" },
+                    new[] { "O'Hara", "2", "1", "0-1-1", "2", "3", "-1" },
                     new[] { "Bob", "2", "1", "0-1-1", "3", "5", "-2" },
                 }, Rows(ranking));
                 Assert.Equal("1", Database.LookUpValue("WinnerId", "Leagues", ""));
@@ -170,7 +170,7 @@ namespace SoccerMates.Tests
                 Ui.Click(window, "btnDeleteGame_Click");
                 Assert.Equal(2, games.Items.Count);
                 Assert.Equal(new[] { "Ann", "2", "6", "2-0-0", "4", "1", "3" }, Rows(ranking)[0]);
-                Assert.Equal(new[] { "Cy", "1", "0", "0-0-1", "0", "1", "-1" }, Rows(ranking)[1]);
+                Assert.Equal(new[] { "O'Hara", "1", "0", "0-0-1", "0", "1", "-1" }, Rows(ranking)[1]);
                 window.Close();
             });
             Assert.Equal("2", Database.LookUpValue("count(*)", "Games", ""));
