@@ -9,11 +9,6 @@ namespace SoccerMates.Tests
     /// <summary>Jobs 5 to 12: the Leagues tab and the league window.</summary>
     public class LeagueTests
     {
-        static string[][] Rows(ListView list)
-        {
-            return list.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
-        }
-
         /// <summary>Ann, Bob and O'Hara, with ids 1, 2 and 3, in a league of their own.</summary>
         static int LeagueOfThree()
         {
@@ -47,7 +42,7 @@ namespace SoccerMates.Tests
                 {
                     new[] { newer.ToString(), "02-01-09", "", "Ann", "0" },
                     new[] { older.ToString(), "13-03-08", "Bob", "Ann,Bob", "1" },
-                }, Rows(Ui.Field<ListView>(main, "lsvLeagues")));
+                }, Ui.Rows(Ui.Field<ListView>(main, "lsvLeagues")));
             });
         }
 
@@ -156,21 +151,21 @@ namespace SoccerMates.Tests
                 ListView games = Ui.Field<ListView>(window, "lsvLeagueGames");
                 ListView ranking = Ui.Field<ListView>(window, "lsvRanking");
                 Assert.Equal(new[] { "Ann O'Hara 1-0", "Bob O'Hara 2-2", "Ann Bob 3-1" },
-                    Rows(games).Select(r => r[0] + " " + r[1] + " " + r[2]));
+                    Ui.Rows(games).Select(r => r[0] + " " + r[1] + " " + r[2]));
                 Assert.Equal(new[]
                 {
                     new[] { "Ann", "2", "6", "2-0-0", "4", "1", "3" },
                     new[] { "O'Hara", "2", "1", "0-1-1", "2", "3", "-1" },
                     new[] { "Bob", "2", "1", "0-1-1", "3", "5", "-2" },
-                }, Rows(ranking));
+                }, Ui.Rows(ranking));
                 Assert.Equal("1", Database.LookUpValue("WinnerId", "Leagues", ""));
 
                 games.Items[1].Selected = true;
                 Ui.OnModal(box => Ui.Press(box, "Yes"));
                 Ui.Click(window, "btnDeleteGame_Click");
                 Assert.Equal(2, games.Items.Count);
-                Assert.Equal(new[] { "Ann", "2", "6", "2-0-0", "4", "1", "3" }, Rows(ranking)[0]);
-                Assert.Equal(new[] { "O'Hara", "1", "0", "0-0-1", "0", "1", "-1" }, Rows(ranking)[1]);
+                Assert.Equal(new[] { "Ann", "2", "6", "2-0-0", "4", "1", "3" }, Ui.Rows(ranking)[0]);
+                Assert.Equal(new[] { "O'Hara", "1", "0", "0-0-1", "0", "1", "-1" }, Ui.Rows(ranking)[1]);
                 window.Close();
             });
             Assert.Equal("2", Database.LookUpValue("count(*)", "Games", ""));

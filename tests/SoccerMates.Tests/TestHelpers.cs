@@ -91,6 +91,12 @@ namespace SoccerMates.Tests
             }
         }
 
+        /// <summary>The texts of a list view's rows, column by column.</summary>
+        public static string[][] Rows(ListView list)
+        {
+            return list.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
