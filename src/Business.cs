@@ -240,7 +240,9 @@ namespace SoccerMates
                   "OR L.PlayerName='" + EscapeText(player) + "'";
             SqlCeDataReader Reader = Database.ExecuteReader(Query);
             Reader.Read();
-            return Convert.ToInt32(Reader[0]);    
+            int count = Convert.ToInt32(Reader[0]);
+            Reader.Close();
+            return count;
         }
 
         
@@ -452,13 +454,15 @@ namespace SoccerMates
                 if (i == 3)
                     break;
             }
+            Reader.Close();
 
             return txt.ToString();
         }
    
         /// <summary>
-        /// Pads text with spaces to exactly length characters. Longer text is cut to length-3
-        /// characters followed by three spaces, so length must be at least 3. Example:
+        /// Pads text with spaces to exactly length characters. Text of length characters or more
+        /// is cut to length-3 characters followed by three spaces, so length must be at least 3,
+        /// and the columns joined without a space stay apart. Example:
         /// PadText("Alexander",8) gives "Alexa   ".
         /// </summary>
         public static string PadText(string text, int length)
@@ -571,11 +575,11 @@ namespace SoccerMates
 
             String Query = "";
             // An empty leagueId returns every player. Otherwise only players linked through the
-            // Leagues table are returned.
+            // LeaguePlayers table are returned.
             if (leagueId != "")
             {
                 Query = "SELECT PlayerName,Players.PlayerId" +
-                        " FROM  Leagues inner join Players on Leagues.PlayerId=Players.PlayerId" +
+                        " FROM  LeaguePlayers inner join Players on LeaguePlayers.PlayerId=Players.PlayerId" +
                         " WHERE LeagueId = " + Convert.ToInt32(leagueId);
             }
             else

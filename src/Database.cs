@@ -39,6 +39,7 @@ namespace SoccerMates
                 // ExecuteScalar gives only the first column of the first row, and null when no row
                 // matches.
                 object Value = command.ExecuteScalar();
+                command.Dispose();
 
                 if (Value != null)
                 {
@@ -61,8 +62,9 @@ namespace SoccerMates
         {
             try
             {
-                // Unlike the other methods, this always builds a fresh connection, and any failure
-                // to open is reported as false rather than thrown.
+                // Unlike the other methods, this always builds a fresh connection, closing any open
+                // one first, and any failure to open is reported as false rather than thrown.
+                CloseConnection();
                 _connection = new SqlCeConnection();
                 _connection.ConnectionString = "Data Source =" + System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\SoccerMates.sdf;";
                 _connection.Open();
@@ -109,6 +111,7 @@ namespace SoccerMates
                 }
                 SqlCeCommand command = new SqlCeCommand(query, _connection);
                 command.ExecuteNonQuery();
+                command.Dispose();
             }
             catch (Exception ex)
             {

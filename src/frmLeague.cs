@@ -79,11 +79,12 @@ namespace SoccerMates {
                 }
             }
             _playersAssigned=true;
+            _dataChanged = true;
         }
 
         private void ShowTable() {
             // _dataChanged starts true, so the first Games tab visit always builds the ranking,
-            // and later visits skip the work unless a game was added or deleted.
+            // and later visits skip the work unless a game was added or deleted or the players changed.
             if (!_dataChanged) {
                 return;
             }

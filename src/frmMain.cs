@@ -1225,6 +1225,7 @@ namespace SoccerMates
 			frmAbout f = new frmAbout();
 			f.ShowDialog();
 			f.Close();
+			f.Dispose();
 			f = null;
 
 		}
@@ -1234,6 +1235,7 @@ namespace SoccerMates
 			frmInstructions f = new frmInstructions();
 			f.ShowDialog();
 			f.Close();
+			f.Dispose();
 			f = null;
 		}
 
@@ -1249,6 +1251,7 @@ namespace SoccerMates
             frmCheckVersion f = new frmCheckVersion();
             f.ShowDialog();
             f.Close();
+            f.Dispose();
             f = null;
         }
 
@@ -1317,17 +1320,19 @@ namespace SoccerMates
             DataRow[] rows = data.Select("", "GameDate DESC");
 
             //hide all game labels
-            foreach (Control control in this.tabPage5.Controls)
+            foreach (Control control in new System.Collections.ArrayList(this.tabPage5.Controls))
             {
                 if (control is System.Windows.Forms.Label)
                 {
                     System.Windows.Forms.Label label = (System.Windows.Forms.Label)control;
                     // Every label except the fixed "Select Player :" caption is blanked and
-                    // hidden. This includes labels added by earlier runs and the lblGame template.
+                    // hidden, and labels added by earlier runs are disposed, leaving the lblGame template.
                     if (label.Text != "Select Player :")
                     {
                         label.Text = "";
                         label.Visible = false;
+                        if (label != this.lblGame)
+                            label.Dispose();
                     }
                 }
             }

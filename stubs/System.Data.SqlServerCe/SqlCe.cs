@@ -50,7 +50,7 @@ namespace System.Data.SqlServerCe
         }
     }
 
-    public class SqlCeCommand
+    public class SqlCeCommand : IDisposable
     {
         private readonly string _commandText;
         private readonly SqlCeConnection _connection;
@@ -96,6 +96,11 @@ namespace System.Data.SqlServerCe
                 }
                 return new SqlCeDataReader(names, rows);
             }
+        }
+
+        /// <summary>Each run finishes its SQLite statement, so a command holds nothing to free.</summary>
+        public void Dispose()
+        {
         }
 
         private SqliteCommand Create()

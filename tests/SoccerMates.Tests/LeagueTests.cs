@@ -128,6 +128,12 @@ namespace SoccerMates.Tests
                 tabs.SelectedIndex = 1;
                 Assert.Equal(new[] { "Ann", "Cy" }, Ui.Field<ComboBox>(window, "cboPlayer1").Items.Cast<string>());
                 Assert.Equal("Ann,Cy", Business.GetLeaguePlayersAsText(league.ToString()));
+
+                tabs.SelectedIndex = 0;
+                players.Items[1].Checked = true;
+                tabs.SelectedIndex = 1;
+                Assert.Equal(3, Ui.Field<ListView>(window, "lsvRanking").Items.Count);
+                Assert.Equal(3, Business.GetLeaguePlayers(league.ToString()).Rows.Count);
                 window.Close();
             });
         }
