@@ -1274,12 +1274,9 @@ namespace SoccerMates
         {
             System.Windows.Forms.Label label = new System.Windows.Forms.Label();
 
-            string text = "";
             // Names are cut to 9 characters so each line fits, for example "winner-loser   3-2
             // 13/03/2008".
-            text = Globals.LimitText(row["Winner"].ToString(), 9) + "-" + Globals.LimitText(row["Loser"].ToString(), 9) + "   " + row["Score"].ToString() + "   " + Convert.ToDateTime(row["GameDate"]).ToString("dd/MM/yyyy");
-
-            label.Text = text;
+            label.Text = Globals.LimitText(row["Winner"].ToString(), 9) + "-" + Globals.LimitText(row["Loser"].ToString(), 9) + "   " + row["Score"].ToString() + "   " + Convert.ToDateTime(row["GameDate"]).ToString("dd/MM/yyyy");
 
             if (System.Convert.ToBoolean(row["IsDraw"]))
             {
@@ -1354,50 +1351,50 @@ namespace SoccerMates
             {
                 if (row["Winner"].ToString() == player || row["Loser"].ToString() == player)
                 {
-                    string str1 = "";
-                    string str2 = "";
-                    string str3 = "";
-                    string str4 = "";
+                    string winsMessage = "";
+                    string defeatsMessage = "";
+                    string unbeatenMessage = "";
+                    string noWinMessage = "";
                     string strMessage = "";
 
                     // The messages use the counters before this game is applied. Thresholds: more
                     // than 2 wins or losses, more than 4 unbeaten or winless games.
                     if (winsInARow > 2)
                     {
-                        str1 = winsInARow.ToString() + " WINS IN A ROW!!! ";
+                        winsMessage = winsInARow.ToString() + " WINS IN A ROW!!! ";
                     }
                     if (losesInARow > 2)
                     {
-                        str2 = losesInARow.ToString() + " DEFEATS IN A ROW... ";
+                        defeatsMessage = losesInARow.ToString() + " DEFEATS IN A ROW... ";
                     }
                     if (unbeatenInARow > 4)
                     {
-                        str3 = "UNBEATEN FOR " + unbeatenInARow.ToString() + " GAMES! ";
+                        unbeatenMessage = "UNBEATEN FOR " + unbeatenInARow.ToString() + " GAMES! ";
                     }
                     if (noWinInARow > 4)
                     {
-                        str4 = "NO WIN IN " + noWinInARow.ToString() + " GAMES... ";
+                        noWinMessage = "NO WIN IN " + noWinInARow.ToString() + " GAMES... ";
                     }
 
                     System.Windows.Forms.Label label = GetGameLabel(row, ref winsInARow, ref losesInARow, ref unbeatenInARow, ref noWinInARow);
 
                     // A message is shown only when this game ends the streak. For example, three
                     // newer wins followed by this loss prints "3 WINS IN A ROW!!!" above the loss.
-                    if (winsInARow == 0 && str1 != "")
+                    if (winsInARow == 0 && winsMessage != "")
                     {
-                        strMessage = strMessage + str1;
+                        strMessage = strMessage + winsMessage;
                     }
-                    if (losesInARow == 0 && str2 != "")
+                    if (losesInARow == 0 && defeatsMessage != "")
                     {
-                        strMessage = strMessage + str2;
+                        strMessage = strMessage + defeatsMessage;
                     }
-                    if (unbeatenInARow == 0 && str3 != "")
+                    if (unbeatenInARow == 0 && unbeatenMessage != "")
                     {
-                        strMessage = strMessage + str3;
+                        strMessage = strMessage + unbeatenMessage;
                     }
-                    if (noWinInARow == 0 && str4 != "")
+                    if (noWinInARow == 0 && noWinMessage != "")
                     {
-                        strMessage = strMessage + str4;
+                        strMessage = strMessage + noWinMessage;
                     }
 
                     int labelLeft = this.lblGame.Left;
