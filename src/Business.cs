@@ -467,18 +467,18 @@ namespace SoccerMates
         /// </summary>
         public static string PadText(string text, int length)
         {
-            string space = "";
+            string padded = "";
             if (text.Length < length)
             {
-                space = text;
+                padded = text;
                 for (int i = text.Length; i < length; i++)
-                    space += " ";
+                    padded += " ";
             }
             else
             {
-                space = text.Substring(0, length-3)+"   ";
+                padded = text.Substring(0, length-3)+"   ";
             }
-            return space;
+            return padded;
         }
 
         /// <summary>
@@ -493,7 +493,6 @@ namespace SoccerMates
         
             foreach (string player in players)
             {
-                string playerName = player;
                 string filterName = EscapeText(player);
                 int playerGames = 0;
                 int playerPoints = 0;
@@ -547,13 +546,13 @@ namespace SoccerMates
                 // 50.
                 if (playerGames > 0)
                 {
-                    playerPPG = Math.Round((decimal)playerPoints / (decimal)playerGames,1);
-                    playerGoalsForPG = Math.Round((decimal)playerGoalsFor / (decimal)playerGames,1);
-                    playerGoalsAgainstPG = Math.Round((decimal)playerGoalsAgainst / (decimal)playerGames,1);
-                    playerWinPerc = (int)Math.Round((decimal)playerWins / (decimal)playerGames * 100, 0);
+                    playerPPG = Math.Round((decimal)playerPoints / playerGames,1);
+                    playerGoalsForPG = Math.Round((decimal)playerGoalsFor / playerGames,1);
+                    playerGoalsAgainstPG = Math.Round((decimal)playerGoalsAgainst / playerGames,1);
+                    playerWinPerc = (int)Math.Round((decimal)playerWins / playerGames * 100, 0);
                 }
 
-                rnk.Rows.Add(playerName, playerGames, playerPoints, playerWins, playerDraws, playerDefeats, playerGoalsFor, playerGoalsAgainst, playerGoalsDiff, playerWDL, playerPPG,playerGoalsForPG ,playerGoalsAgainstPG, playerWinPerc);
+                rnk.Rows.Add(player, playerGames, playerPoints, playerWins, playerDraws, playerDefeats, playerGoalsFor, playerGoalsAgainst, playerGoalsDiff, playerWDL, playerPPG,playerGoalsForPG ,playerGoalsAgainstPG, playerWinPerc);
             }
 
             // The order is points first, then fewer games played, then better goal difference. The
