@@ -165,17 +165,17 @@ namespace SoccerMates
             // listed players are kept. A null or empty list leaves out the player filter.
             if (players != null)
             {
-                string player = "";
+                string playerList = "";
                 foreach (string p in players)
                 {
-                    if (player.Length > 0)
-                        player += ",";
-                    player += "'" + EscapeText(p) + "'";
+                    if (playerList.Length > 0)
+                        playerList += ",";
+                    playerList += "'" + EscapeText(p) + "'";
                 }
 
-                if (player.Length > 0)
+                if (playerList.Length > 0)
                 {
-                    Query += " AND  w.playername IN (" + player + " ) AND L.PlayerName in (" + player + ")";
+                    Query += " AND  w.playername IN (" + playerList + " ) AND L.PlayerName in (" + playerList + ")";
                 }
             }
 

@@ -929,13 +929,13 @@ namespace SoccerMates
 				}
 			}
 			
-			DataTable ranking = null;
+			DataTable leagueDataTable = null;
 
-			DataTable rankingsData = Business.GetGames("",includedPlayers, this.GetSetting_LastGames(), this.GetSettings_StartDate());
+			DataTable games = Business.GetGames("",includedPlayers, this.GetSetting_LastGames(), this.GetSettings_StartDate());
 
-			DataRow[] filteredData = Business.CreateRankingsTable(includedPlayers, rankingsData, ref ranking);
+			DataRow[] rankings = Business.CreateRankingsTable(includedPlayers, games, ref leagueDataTable);
 
-			Business.ShowRankingsInListView(filteredData, this.lsvRanking, true);
+			Business.ShowRankingsInListView(rankings, this.lsvRanking, true);
 						
 			Cursor.Current = Cursors.Default;
 		}
