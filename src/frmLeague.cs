@@ -84,7 +84,8 @@ namespace SoccerMates {
 
         private void ShowTable() {
             // _dataChanged starts true, so the first Games tab visit always builds the ranking,
-            // and later visits skip the work unless a game was added or deleted or the players changed.
+            // and later visits skip the work unless a game was added or deleted or the players
+            // changed.
             if (!_dataChanged) {
                 return;
             }

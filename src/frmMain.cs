@@ -1323,7 +1323,8 @@ namespace SoccerMates
                 {
                     System.Windows.Forms.Label label = (System.Windows.Forms.Label)control;
                     // Every label except the fixed "Select Player :" caption is blanked and
-                    // hidden, and labels added by earlier runs are disposed, leaving the lblGame template.
+                    // hidden, and labels added by earlier runs are disposed, leaving the lblGame
+                    // template.
                     if (label.Text != "Select Player :")
                     {
                         label.Text = "";
